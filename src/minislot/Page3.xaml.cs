@@ -378,13 +378,13 @@ namespace minislot
                                 if ((blocco1 == 7 && blocco5 == 7 && blocco9 == 7) || (blocco1 == 8 && blocco5 == 8 && blocco9 == 8))
                                     puntRist = puntRist + (ritPuntata() * 15);
 
-                        if ((blocco9 == 1 && blocco5 == 1 && blocco1 == 1) || (blocco9 == 2 && blocco5 == 2 && blocco1 == 2) || (blocco9 == 3 && blocco5 == 3 && blocco1 == 3))
+                        if ((blocco7 == 1 && blocco5 == 1 && blocco3 == 1) || (blocco7 == 2 && blocco5 == 2 && blocco3 == 2) || (blocco7 == 3 && blocco5 == 3 && blocco3 == 3))
                             puntRist = puntRist + ritPuntata();
                         else
-                            if ((blocco9 == 4 && blocco5 == 4 && blocco1 == 4) || (blocco9 == 5 && blocco5 == 5 && blocco1 == 5) || (blocco9 == 6 && blocco5 == 6 && blocco1 == 6))
+                            if ((blocco7 == 4 && blocco5 == 4 && blocco3 == 4) || (blocco7 == 5 && blocco5 == 5 && blocco3 == 5) || (blocco7 == 6 && blocco5 == 6 && blocco3 == 6))
                                 puntRist = puntRist + (ritPuntata() * 5);
                             else
-                                if ((blocco9 == 7 && blocco5 == 7 && blocco1 == 7) || (blocco9 == 8 && blocco5 == 8 && blocco1 == 8))
+                                if ((blocco7 == 7 && blocco5 == 7 && blocco3 == 7) || (blocco7 == 8 && blocco5 == 8 && blocco3 == 8))
                                     puntRist = puntRist + (ritPuntata() * 15);
                         break;
                     }
