@@ -181,5 +181,33 @@ namespace minislot.Tests
                 Gira(Pagina);
             }
         }
+
+        [Theory]
+        [InlineData("5")]
+        [InlineData("0")]
+        public void SenzaCreditoSiPerdeESiTornaA300(string nota)
+        {
+            Apri("button2", nota);
+
+            for (int giro = 0; giro < 1000 && Pagina is Page3; giro++)
+                Tocca(Pagina, "button1");
+
+            Assert.IsType<Page2>(Pagina);
+            Assert.Equal("300", Nota());
+        }
+
+        [Fact]
+        public void LaSconfittaPortaAUnaNuovaPartitaOAlMenu()
+        {
+            Avvia();
+            app.RootFrame.Navigate(new Uri("/Page2.xaml", UriKind.Relative));
+            Tocca(Pagina, "button1");
+            Assert.IsType<Page1>(Pagina);
+            Assert.Equal("300", Testo(Pagina, "blkSaldo"));
+
+            app.RootFrame.Navigate(new Uri("/Page2.xaml", UriKind.Relative));
+            Tocca(Pagina, "button2");
+            Assert.IsType<MainPage>(Pagina);
+        }
     }
 }
