@@ -1,5 +1,7 @@
 // Stand-in del framework Windows Phone 7.1 (Microsoft.Phone, System.Windows.Navigation): solo quello che minislot chiama.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
@@ -24,6 +26,22 @@ namespace Microsoft.Phone.Controls
             pagina.NavigationService = new NavigationService(this);
             Content = pagina;
         }
+    }
+
+    public class Panorama : FrameworkElement
+    {
+        public object Title { get; set; }
+
+        public List<object> Items { get; } = new List<object>();
+
+        internal override IEnumerable<UIElement> Figli => Items.OfType<UIElement>();
+
+        internal override void AggiungiFiglio(UIElement figlio) => Items.Add(figlio);
+    }
+
+    public class PanoramaItem : ContentControl
+    {
+        public object Header { get; set; }
     }
 }
 

@@ -209,5 +209,14 @@ namespace minislot.Tests
             Tocca(Pagina, "button2");
             Assert.IsType<MainPage>(Pagina);
         }
+
+        [Fact]
+        public void RegoleApreLaPaginaDelleRegole()
+        {
+            Avvia();
+            Tocca(Pagina, "button3");
+
+            Assert.IsType<PanoramaPage1>(Pagina);
+        }
     }
 }
