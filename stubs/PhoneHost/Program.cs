@@ -10,27 +10,35 @@ using minislot;
 
 namespace PhoneHost
 {
-    static class Program
+    public static class Program
     {
-        static void Main()
+        // crea l'app e la apre sulla pagina del manifesto; anche i test la avviano così
+        public static App Avvia()
         {
             var app = new App();
             XDocument manifesto = XDocument.Load(typeof(App).Assembly.GetManifestResourceStream("WMAppManifest.xml"));
             app.RootFrame.Navigate(new Uri("/" + manifesto.Descendants("DefaultTask").Single().Attribute("NavigationPage").Value, UriKind.Relative));
+            return app;
+        }
+
+        static void Main()
+        {
+            App app = Avvia();
             Mostra(app.RootFrame.Content);
 
             string riga;
             while ((riga = Console.ReadLine()) != null)
             {
-                if (riga.Trim() == "")
+                string nome = riga.Trim();
+                if (nome == "")
                     continue;
-                if (((FrameworkElement)app.RootFrame.Content).FindName(riga.Trim()) is Button pulsante)
+                if (((FrameworkElement)app.RootFrame.Content).FindName(nome) is Button pulsante)
                 {
                     pulsante.Tocca();
                     Mostra(app.RootFrame.Content);
                 }
                 else
-                    Console.WriteLine("la pagina non ha il pulsante " + riga.Trim());
+                    Console.WriteLine("la pagina non ha il pulsante " + nome);
             }
         }
 

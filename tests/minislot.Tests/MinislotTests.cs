@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Xml.Linq;
 using Xunit;
 
 // i test leggono e scrivono note.txt: uno alla volta
@@ -19,13 +18,8 @@ namespace minislot.Tests
 
         FrameworkElement Pagina => (FrameworkElement)app.RootFrame.Content;
 
-        // avvia l'app come il telefono stand-in: sulla pagina del manifesto
-        void Avvia()
-        {
-            app = new App();
-            XDocument manifesto = XDocument.Load(typeof(App).Assembly.GetManifestResourceStream("WMAppManifest.xml"));
-            app.RootFrame.Navigate(new Uri("/" + manifesto.Descendants("DefaultTask").Single().Attribute("NavigationPage").Value, UriKind.Relative));
-        }
+        // avvia l'app con il telefono stand-in: sulla pagina del manifesto
+        void Avvia() => app = PhoneHost.Program.Avvia();
 
         // dal menu alla pagina di quel pulsante, con note.txt come indicato (null: nessun file)
         void Apri(string pulsante, string nota)
