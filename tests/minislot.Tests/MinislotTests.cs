@@ -71,9 +71,10 @@ namespace minislot.Tests
             Brush[] prima = Sfondi(pagina);
             Tocca(pagina, "button1");
 
-            Assert.All(Sfondi(pagina).Zip(prima), coppia => Assert.NotSame(coppia.Second, coppia.First));
+            Brush[] dopo = Sfondi(pagina);
+            Assert.All(dopo.Zip(prima), coppia => Assert.NotSame(coppia.Second, coppia.First));
             int vincita = Numero(pagina, "blkVincita");
-            Assert.Equal(Pagamento(Sfondi(pagina), numeroLinee, puntata), vincita);
+            Assert.Equal(Pagamento(dopo, numeroLinee, puntata), vincita);
             saldo = saldo - numeroLinee * puntata + vincita;
             Assert.Equal(saldo, Numero(pagina, "blkSaldo"));
             Assert.Equal(saldo > 0 ? saldo.ToString() : "300", Nota());
