@@ -169,17 +169,14 @@ namespace minislot
 
         public int colorizza(Border b) //assegna il colore ai blocchi
         {
-            Random rand = generatore;
-            Random rand1 = generatore;
-            Random rand2 = generatore;
-            int ran = rand.Next(23);
-            int ran1 = rand1.Next(23);
-            int ran2 = rand2.Next(23);
+            int primo = generatore.Next(23);
+            int secondo = generatore.Next(23);
+            int terzo = generatore.Next(23);
 
-            int ran3 = (ran + ran1 + ran2) / 3;
+            int media = (primo + secondo + terzo) / 3;
 
 
-            switch (ran3)
+            switch (media)
             {
                 case 0:
                 case 17:
@@ -239,7 +236,7 @@ namespace minislot
                         break;
                     }
             }
-            return ritCasoColore(ran3);
+            return ritCasoColore(media);
         }
 
         public int ritCasoColore(int ran)
