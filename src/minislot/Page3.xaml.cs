@@ -266,9 +266,9 @@ namespace minislot
             if (txLinee.Text != "1")
             {
 
-                int x = Convert.ToInt32(txLinee.Text);
-                x = x - 1;
-                txLinee.Text = Convert.ToString(x);
+                int linea = Convert.ToInt32(txLinee.Text);
+                linea = linea - 1;
+                txLinee.Text = Convert.ToString(linea);
 
             }
         }
@@ -278,9 +278,9 @@ namespace minislot
             if (txLinee.Text != "5" && ritSaldo() >= ((ritLinee() + 1) * ritPuntata() ))
             {
 
-                int x = Convert.ToInt32(txLinee.Text);
-                x = x + 1;
-                txLinee.Text = Convert.ToString(x);
+                int linea = Convert.ToInt32(txLinee.Text);
+                linea = linea + 1;
+                txLinee.Text = Convert.ToString(linea);
             }
         }
 
@@ -288,9 +288,9 @@ namespace minislot
         {
             if (txPuntata.Text != "5" && txPuntata.Text != "0")
             {
-                int y = Convert.ToInt32(txPuntata.Text);
-                y = y - 5;
-                txPuntata.Text = Convert.ToString(y);
+                int puntata = Convert.ToInt32(txPuntata.Text);
+                puntata = puntata - 5;
+                txPuntata.Text = Convert.ToString(puntata);
             }
         }
 
@@ -298,9 +298,9 @@ namespace minislot
         {
             if (txPuntata.Text != blkSaldo.Text && (ritSaldo() >= ritLinee() * (ritPuntata() + 5)))
             {
-                int y = Convert.ToInt32(txPuntata.Text);
-                y = y + 5;
-                txPuntata.Text = Convert.ToString(y);
+                int puntata = Convert.ToInt32(txPuntata.Text);
+                puntata = puntata + 5;
+                txPuntata.Text = Convert.ToString(puntata);
 
 
             }
